@@ -14,7 +14,7 @@ namespace LyricsMaker
     public partial class mainForm : Form
     {
         //各ファイルのこの場でのデフォルトパス
-        public static String strSettingXmlFile = @"\settings.xml";
+        public static String strSettingXmlFile = Path.DirectorySeparatorChar + "settings.xml";
         public static String strStyleFolderRoot = Application.StartupPath;
 
         //設定値のデフォルト値
@@ -25,7 +25,7 @@ namespace LyricsMaker
         //メインフォーム上での変数
         private Random rnd = new Random();                  //時間ベースのシード値を持つ乱数
         private String strCharFreqFile =                    //ひらがな出現頻度ファイル
-            @"\CharFreq.dic";                               
+            Path.DirectorySeparatorChar + "CharFreq.dic";                               
         private System.Text.Encoding enc = 
             System.Text.Encoding.GetEncoding("shift_jis");  //Shifut_JIS(CP932)を扱うエンコード
 
@@ -361,7 +361,7 @@ namespace LyricsMaker
 
                 string strDicFolder = strStyleFolderRoot;
                 string strBaseFileName = Path.GetFileNameWithoutExtension(strFilePath);
-                string strWriteFolder = strDicFolder + "\\" + strBaseFileName + "\\";
+                string strWriteFolder = strDicFolder + Path.DirectorySeparatorChar + strBaseFileName + Path.DirectorySeparatorChar;
                 string strFirstOutFile = strWriteFolder + strBaseFileName + "_st.dic";
                 string strSecondOutFile = strWriteFolder + strBaseFileName + "_mk.dic";
                 if(!Directory.Exists(strWriteFolder))Directory.CreateDirectory(strWriteFolder);
@@ -518,8 +518,8 @@ namespace LyricsMaker
         private void myLoadStartDicFile()
         {
             //ファイルを開く処理
-            string strFilePath = strStyleFolderRoot + @"\";
-            strFilePath = strFilePath + styleCombo.SelectedItem.ToString() + @"\";
+            string strFilePath = strStyleFolderRoot + Path.DirectorySeparatorChar;
+            strFilePath = strFilePath + styleCombo.SelectedItem.ToString() + Path.DirectorySeparatorChar;
             strFilePath = strFilePath + styleCombo.SelectedItem.ToString() + "_st.dic";
 
             try
@@ -556,8 +556,8 @@ namespace LyricsMaker
         private void myLoadMarkovDicFile()
         {
             //ファイルを開く処理
-            string strFilePath = strStyleFolderRoot + @"\";
-            strFilePath = strFilePath + styleCombo.SelectedItem.ToString() + @"\";
+            string strFilePath = strStyleFolderRoot + Path.DirectorySeparatorChar;
+            strFilePath = strFilePath + styleCombo.SelectedItem.ToString() + Path.DirectorySeparatorChar;
             strFilePath = strFilePath + styleCombo.SelectedItem.ToString() + "_mk.dic";
 
             try
@@ -651,8 +651,8 @@ namespace LyricsMaker
                 {
                     // フォルダ名だけにする
                     strStyleFolderName = folder.Replace(strStyleFolderRoot,"");
-                    strStyleFolderName = strStyleFolderName.Replace("\\","");
-                    strStyleFilePath = strStyleFolderRoot + "\\"+strStyleFolderName+"\\"+strStyleFolderName;
+                    strStyleFolderName = strStyleFolderName.Replace(Path.DirectorySeparatorChar.ToString(),"");
+                    strStyleFilePath = strStyleFolderRoot + Path.DirectorySeparatorChar+strStyleFolderName+Path.DirectorySeparatorChar+strStyleFolderName;
                     if (File.Exists(strStyleFilePath + "_st.dic") && File.Exists(strStyleFilePath + "_mk.dic"))
                     {
                         styleCombo.Items.Add(strStyleFolderName);

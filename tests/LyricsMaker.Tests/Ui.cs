@@ -43,21 +43,21 @@ namespace LyricsMaker.Tests
                 {
                     FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                     if (text != null) { Messages.Add((string)text.GetValue(f)); f.AcceptButton.PerformClick(); }
-                    else if (Dialog != null) { Later(f, Dialog, () => f.Close()); Dialog = null; }
+                    else if (Dialog != null) { Later(f, Dialog); Dialog = null; }
                 }
                 //起動が終わってダイアログが無くなったら script を実行して閉じる
                 mainForm form = Application.OpenForms.OfType<mainForm>().FirstOrDefault();
                 if (isStarted || dialogs.Length > 0 || form == null || !form.Visible) return;
                 isStarted = true;
-                Later(form, script, () => { });
+                Later(form, f => script(form));
             };
 
             //タイマーの外で実行し、その間に開くダイアログにもタイマーが答えられるようにする
-            void Later<T>(T f, Action<T> act, Action onError) where T : Form
+            void Later(Form f, Action<Form> act)
             {
                 f.BeginInvoke((Action)(() =>
                 {
-                    try { act(f); } catch (Exception ex) { error = error ?? ex; onError(); }
+                    try { act(f); } catch (Exception ex) { error = error ?? ex; f.Close(); return; }
                     if (f is mainForm) f.Close();
                 }));
             }

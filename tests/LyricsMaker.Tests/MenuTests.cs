@@ -19,7 +19,8 @@ namespace LyricsMaker.Tests
                 //数値でない・1 未満の値はエラーで保存しない、キャンセルは何も変えない
                 Ui.Dialog = d =>
                 {
-                    Assert.Equal(new[] { "3", "17", "8", strFolder }, new[] { Ui.Text(d, "phraseText"), Ui.Text(d, "voiceText"), Ui.Text(d, "lineText"), Ui.Text(d, "folderText") });
+                    Assert.Equal(new[] { "3", "17", "8" }, Ui.Fields(d));
+                    Assert.Equal(strFolder, Ui.Text(d, "folderText"));
                     strSaved = File.ReadAllText(strSettings);
                     Ui.Type(d, "voiceText", "0");
                     Ui.Click(d, "okButton");
@@ -41,11 +42,11 @@ namespace LyricsMaker.Tests
                 };
                 Ui.Menu(form, "settingMenu");
                 Ui.Click(form, "kesuButton");
-                Assert.Equal(new[] { "2", "12", "5" }, new[] { Ui.Text(form, "phraseText"), Ui.Text(form, "voiceText"), Ui.Text(form, "lineText") });
+                Assert.Equal(new[] { "2", "12", "5" }, Ui.Fields(form));
             });
             Assert.Equal(new[] { "スタイルが見つかりません", "スタイルを作成しました", "音節/音数/行数は 1 以上を指定してください", "音節/音数/行数は数値を指定してください" }, Ui.Messages);
             //次の起動はその値を読む
-            Ui.Run(form => Assert.Equal(new[] { "2", "12", "5" }, new[] { Ui.Text(form, "phraseText"), Ui.Text(form, "voiceText"), Ui.Text(form, "lineText") }));
+            Ui.Run(form => Assert.Equal(new[] { "2", "12", "5" }, Ui.Fields(form)));
         }
 
         [Fact]

@@ -16,7 +16,7 @@ namespace LyricsMaker.Tests
             Ui.Run(form =>
             {
                 Assert.Equal("Lyricaloid 迷句リリ", form.Text);
-                Assert.Equal(new[] { "3", "17", "8" }, new[] { Ui.Text(form, "phraseText"), Ui.Text(form, "voiceText"), Ui.Text(form, "lineText") });
+                Assert.Equal(new[] { "3", "17", "8" }, Ui.Fields(form));
             });
             Assert.Equal(new[] { "スタイルが見つかりません" }, Ui.Messages);
             string strXml = File.ReadAllText(Ui.StartupFile("settings.xml"));
@@ -27,7 +27,7 @@ namespace LyricsMaker.Tests
 
             //次の起動: settings.xml の値で埋まる
             File.WriteAllText(Ui.StartupFile("settings.xml"), strXml.Replace(">3<", ">2<").Replace(">17<", ">12<").Replace(">8<", ">5<"));
-            Ui.Run(form => Assert.Equal(new[] { "2", "12", "5" }, new[] { Ui.Text(form, "phraseText"), Ui.Text(form, "voiceText"), Ui.Text(form, "lineText") }));
+            Ui.Run(form => Assert.Equal(new[] { "2", "12", "5" }, Ui.Fields(form)));
         }
 
         [Fact]
@@ -42,7 +42,8 @@ namespace LyricsMaker.Tests
                 Ui.Type(form, "lineText", "20");
                 Ui.Type(form, "kasiText", "歌");
                 Ui.Click(form, "kesuButton");
-                Assert.Equal(new[] { "3", "17", "8", "" }, new[] { Ui.Text(form, "phraseText"), Ui.Text(form, "voiceText"), Ui.Text(form, "lineText"), Ui.Text(form, "kasiText") });
+                Assert.Equal(new[] { "3", "17", "8" }, Ui.Fields(form));
+                Assert.Equal("", Ui.Text(form, "kasiText"));
             });
         }
     }

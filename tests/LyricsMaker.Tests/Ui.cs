@@ -71,6 +71,7 @@ namespace LyricsMaker.Tests
 
         public static Control Find(Form form, string name) { return form.Controls.Find(name, true)[0]; }
         public static string Text(Form form, string name) { return Find(form, name).Text; }
+        public static string[] Fields(Form form) { return new[] { Text(form, "phraseText"), Text(form, "voiceText"), Text(form, "lineText") }; }   //音節・音数・行数
         public static void Type(Form form, string name, string text) { Find(form, name).Text = text; }
         public static void Click(Form form, string name) { ((Button)Find(form, name)).PerformClick(); }
         public static void Menu(Form form, string name) { ((MenuStrip)Find(form, "mainMenu")).Items[name].PerformClick(); }

@@ -82,7 +82,7 @@ namespace LyricsMaker
             phraseText.Text = iPhraseDefault.ToString();
             voiceText.Text = iVoiceDefault.ToString();
             lineText.Text = iLineDefault.ToString();
-            styleCombo.SelectedIndex = 0;
+            if (styleCombo.Items.Count > 0) styleCombo.SelectedIndex = 0;
         }
 
         /// <summary>
@@ -166,18 +166,18 @@ namespace LyricsMaker
                             {
                                 if (strSecond.Equals(""))
                                 {
-                                    if (strDic.Split('\t')[0].Contains(strFirst))
+                                    if (strDic.Split('\t')[0].Equals(strFirst))
                                     {
                                         strSecond = strDic.Split('\t')[1];
                                         strThird = dicMkDic[strDic].GetRange(rnd.Next(dicMkDic[strDic].Count),1).ToArray()[0];
                                         break;
                                     }
                                 }
-                                //strDicの前半が(strFirst, ？)に含まれていたら
-                                if(strDic.Split('\t')[0].Contains(strFirst))
+                                //strDicの前半がstrFirstと一致していたら
+                                if(strDic.Split('\t')[0].Equals(strFirst))
                                 {
-                                        //後半が(strSecond, ？)に含まれていたら
-                                    if (strDic.Split('\t')[1].Contains(strSecond))
+                                        //後半がstrSecondと一致していたら
+                                    if (strDic.Split('\t')[1].Equals(strSecond))
                                     {
                                         //ディクショナリからToArray()で配列にして[0]番目(1個になっているはず)の文字を代入する
                                         strThird = dicMkDic[strDic].GetRange(rnd.Next(dicMkDic[strDic].Count), 1).ToArray()[0];
@@ -364,6 +364,12 @@ namespace LyricsMaker
                 string strWriteFolder = strDicFolder + Path.DirectorySeparatorChar + strBaseFileName + Path.DirectorySeparatorChar;
                 string strFirstOutFile = strWriteFolder + strBaseFileName + "_st.dic";
                 string strSecondOutFile = strWriteFolder + strBaseFileName + "_mk.dic";
+                //同じ名前の既存スタイルを消さないよう、書き出す前にファイル形式を確かめる
+                if (File.ReadAllLines(strFilePath, enc).Any(s => !s.Contains("EOS") && !s.Contains("\t")))
+                {
+                    myShowErrorDialog("ファイル形式が違います");
+                    return;
+                }
                 if(!Directory.Exists(strWriteFolder))Directory.CreateDirectory(strWriteFolder);
                 FileStream fileStream1 = new FileStream(strFirstOutFile, FileMode.Create);
                 FileStream fileStream2 = new FileStream(strSecondOutFile, FileMode.Create);
@@ -708,7 +714,7 @@ namespace LyricsMaker
             settingX.Line = iLineDefault;
             settingX.StyleFolder = strStyleFolderRoot;
             //libXmlによって、末尾に '\' の付いたURLを開こうとすると"失敗"する
-            if (strStyleFolderRoot[strStyleFolderRoot.Length-1].CompareTo('\\') == 0)
+            if (strStyleFolderRoot.EndsWith("\\"))
                 settingX.StyleFolder = settingX.StyleFolder.Remove(settingX.StyleFolder.Length-1);
             //xml系のシリアルのオブジェクト生成
             XmlSerializer settingXml = new XmlSerializer(typeof(SettingXml));

@@ -38,6 +38,7 @@ namespace LyricsMaker.Tests
                     Ui.Type(d, "phraseText", "2");
                     Ui.Type(d, "voiceText", "12");
                     Ui.Type(d, "lineText", "5");
+                    Ui.Type(d, "folderText", "");
                     Ui.Click(d, "okButton");
                 };
                 Ui.Menu(form, "settingMenu");

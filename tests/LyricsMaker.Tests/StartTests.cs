@@ -36,6 +36,8 @@ namespace LyricsMaker.Tests
             string strFolder = StyleTests.NewFolder();
             Ui.Run(strFolder, form =>
             {
+                //スタイルが無くてもリセットできる
+                Ui.Click(form, "kesuButton");
                 StyleTests.MakeStyle(form, strFolder, "uta", StyleTests.UTA);
                 Ui.Type(form, "phraseText", "1");
                 Ui.Type(form, "voiceText", "");

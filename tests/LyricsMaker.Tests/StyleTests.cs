@@ -79,6 +79,10 @@ namespace LyricsMaker.Tests
                 astrLines = Lyrics(form, "3", "5", "6");
                 Assert.Equal(7, astrLines.Length);
                 Assert.All(astrLines.Take(6), l => Assert.Matches("^(今日も歌|夜の街)$", l));
+                //別の語の末尾と同じ語 (何時/時) には、その語の続きだけを使う
+                MakeStyle(form, strFolder, "uta", "何時\tイツ\t何時\t名詞-代名詞\n" + "か\tカ\tか\t助詞-副助詞\n" + "会える\tアエル\t会える\t動詞-自立\n" + "EOS\n" +
+                    "時\tトキ\t時\t名詞-非自立\n" + "が\tガ\tが\t助詞-格助詞\n" + "来る\tクル\t来る\t動詞-自立\n" + "EOS\n");
+                Assert.All(Lyrics(form, "1", "", "20").Take(20), l => Assert.Matches("^(何時か会える|時が来る)　$", l));
             });
         }
 
@@ -109,6 +113,9 @@ namespace LyricsMaker.Tests
                 MakeStyle(form, strFolder, "plain", "今日も歌を歌おう。\n");
                 Assert.False(Directory.Exists(Path.Combine(strFolder, "plain")));
                 MakeStyle(form, strFolder, "uta", UTA);
+                //同じ名前の既存スタイルは消さない
+                MakeStyle(form, strFolder, "uta", "今日も歌を歌おう。\n");
+                Assert.Equal(new[] { "今日,2", "夜,2" }, File.ReadAllLines(Path.Combine(strFolder, "uta", "uta_st.dic"), enc));
                 //音節/音数/行数は 1 以上の数値
                 Assert.Equal(new[] { "" }, Lyrics(form, "0", "5", "3"));
                 Assert.Equal(new[] { "" }, Lyrics(form, "2", "五", "3"));
@@ -117,7 +124,7 @@ namespace LyricsMaker.Tests
                 Ui.Click(form, "ranButton");
                 Assert.Equal("", Ui.Text(form, "kasiText"));
             });
-            Assert.Equal(new[] { "スタイルが見つかりません", "ファイル形式が違います", "スタイルを作成しました",
+            Assert.Equal(new[] { "スタイルが見つかりません", "ファイル形式が違います", "スタイルを作成しました", "ファイル形式が違います",
                 "音節/音数/行数は 1 以上を指定してください", "音節/音数/行数は数値を指定してください", "音節/音数/行数は 1 以上を指定してください" }, Ui.Messages);
         }
     }

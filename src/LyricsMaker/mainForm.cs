@@ -364,8 +364,9 @@ namespace LyricsMaker
                 string strWriteFolder = strDicFolder + Path.DirectorySeparatorChar + strBaseFileName + Path.DirectorySeparatorChar;
                 string strFirstOutFile = strWriteFolder + strBaseFileName + "_st.dic";
                 string strSecondOutFile = strWriteFolder + strBaseFileName + "_mk.dic";
+                string[] strLine = File.ReadAllLines(strFilePath, enc);
                 //同じ名前の既存スタイルを消さないよう、書き出す前にファイル形式を確かめる
-                if (File.ReadAllLines(strFilePath, enc).Any(s => !s.Contains("EOS") && !s.Contains("\t")))
+                if (strLine.Any(s => !s.Contains("EOS") && !s.Contains("\t")))
                 {
                     myShowErrorDialog("ファイル形式が違います");
                     return;
@@ -382,7 +383,6 @@ namespace LyricsMaker
                     outputMarkov = new StreamWriter(fileStream2, enc);
                 }catch (Exception fileerr){myShowErrorDialog("エラーぽ。"+Environment.NewLine+Environment.NewLine+"[詳細]"+Environment.NewLine+fileerr.Message);return;}
 
-                string[] strLine = File.ReadAllLines(strFilePath, enc);
                 foreach (string str in strLine)
                 {
                     if (str.Contains("EOS"))

@@ -102,8 +102,8 @@ namespace LyricsMaker
             int iNumberOfLines;                   //行数
             bool isStart = true;                  //行の開始フラグ
             bool isAutoPhrase = true;             //フレーズのおおまか指定フラグ
-            int NumberOfSyllables = 0;              //現在何音目か
-            int NumberOfPhrase = 0;                   //現在何フレーズ目か
+            int iCurrentSyllables = 0;              //現在何音目か
+            int iCurrentPhrase = 0;                   //現在何フレーズ目か
             String strFirst = "", strSecond = "", strThird = "";
             //変数の準備
             if (lineText.Text.Equals("")) iNumberOfLines = iLineDefault;
@@ -137,28 +137,28 @@ namespace LyricsMaker
                         iNumberOfPhrase = int.Parse(phraseText.Text);
 
                     //行ごとに初期化
-                    NumberOfPhrase = 0;
-                    NumberOfSyllables = 0;
+                    iCurrentPhrase = 0;
+                    iCurrentSyllables = 0;
                     strFirst = "";
                     strSecond = "";
                     strThird = "";
                     
                     //フレーズ数に満たない間は
-                    while (NumberOfPhrase < iNumberOfPhrase)
+                    while (iCurrentPhrase < iNumberOfPhrase)
                     {
                         if(isStart){
                             strFirst = astrStDic[rnd.Next(astrStDic.Length)];
                             strSecond = "";
                             strThird = "";
-                            NumberOfSyllables += int.Parse(strFirst.Split(',')[1]);
-                            if (NumberOfSyllables >= iNumberOfSyllables) {
+                            iCurrentSyllables += int.Parse(strFirst.Split(',')[1]);
+                            if (iCurrentSyllables >= iNumberOfSyllables) {
                                 kasiText.Text += strFirst.Split(',')[0];
-                                NumberOfPhrase++;
+                                iCurrentPhrase++;
                                 kasiText.Text += "　";
                                 if (isAutoPhrase)continue;
                                 else break;
                             }
-                            NumberOfSyllables -= int.Parse(strFirst.Split(',')[1]);
+                            iCurrentSyllables -= int.Parse(strFirst.Split(',')[1]);
 
                             isStart = false;
                         }else{                    
@@ -187,8 +187,8 @@ namespace LyricsMaker
                             }
 
                             kasiText.Text += strFirst.Split(',')[0];
-                            NumberOfSyllables += int.Parse(strFirst.Split(',')[1]);
-                            if (NumberOfSyllables >= iNumberOfSyllables)
+                            iCurrentSyllables += int.Parse(strFirst.Split(',')[1]);
+                            if (iCurrentSyllables >= iNumberOfSyllables)
                             {
                                 isStart = true;
                                 if (!isAutoPhrase) break;
@@ -196,16 +196,16 @@ namespace LyricsMaker
 
                             if (strThird.Contains("EOS")){
                                 kasiText.Text += strSecond.Split(',')[0];
-                                NumberOfSyllables += int.Parse(strSecond.Split(',')[1]);
+                                iCurrentSyllables += int.Parse(strSecond.Split(',')[1]);
                                 isStart = true;
-                                NumberOfPhrase++;
-                                if (NumberOfSyllables >= iNumberOfSyllables && !isAutoPhrase) break;
+                                iCurrentPhrase++;
+                                if (iCurrentSyllables >= iNumberOfSyllables && !isAutoPhrase) break;
                                 kasiText.Text += "　";
                             }
                             else if(strSecond.Contains("EOS")){
                                 isStart = true;
-                                NumberOfPhrase++;
-                                if (NumberOfSyllables >= iNumberOfSyllables && !isAutoPhrase) break;
+                                iCurrentPhrase++;
+                                if (iCurrentSyllables >= iNumberOfSyllables && !isAutoPhrase) break;
                                 kasiText.Text += "　";
                             }
                             else 

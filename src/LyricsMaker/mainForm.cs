@@ -350,13 +350,13 @@ namespace LyricsMaker
             string strFilePath = openStyleFileDialog.FileName;
             if (File.Exists(strFilePath))
             {
-                bool skip   = true;
-                bool skip_2 = true;
+                bool isStart  = true;
+                bool isSecond = true;
 
-                string strTemp1 = "";
-                string strTemp2 = "";
-                string strTemp3 = "";
-                string strTemp4 = "";
+                string strWord = "";
+                string strSecond = "";
+                string strFirst = "";
+                string strThird = "";
                 int    iCounter = 0;
 
                 string strDicFolder = strStyleFolderRoot;
@@ -387,7 +387,7 @@ namespace LyricsMaker
                 {
                     if (str.Contains("EOS"))
                     {
-                        strTemp1 = str;
+                        strWord = str;
                         iCounter = 0;
                     }
                     else
@@ -400,7 +400,7 @@ namespace LyricsMaker
                             Directory.Delete(strWriteFolder, true);
                             return;
                         }
-                        strTemp1 = str.Split('\t')[0];
+                        strWord = str.Split('\t')[0];
                         iCounter = 0;
                         foreach (char chr1 in str.Split('\t')[1])
                         {
@@ -415,51 +415,51 @@ namespace LyricsMaker
                         }
                     }
 
-                    if (skip)
+                    if (isStart)
                     {
                         if (!str.Contains("、") && !str.Contains("。") && !str.Contains("EOS"))
                         {
-                            strTemp3 = strTemp1 + "," + iCounter.ToString();
-                            outputStart.WriteLine(strTemp3);
+                            strFirst = strWord + "," + iCounter.ToString();
+                            outputStart.WriteLine(strFirst);
                             // 一行目だけ書きだしてスルー
-                            skip = false;
-                            skip_2 = true;
+                            isStart = false;
+                            isSecond = true;
                         }
                     }
 
                     else
                     {
-                        if (skip_2)
+                        if (isSecond)
                         {
                             if (str.Contains("、") || str.Contains("。") || str.Contains("EOS"))
                             {
-                                strTemp2 = "EOS,0";
-                                strTemp4 = "";
-                                outputMarkov.WriteLine(strTemp3 + "\t" + strTemp2 + "\t" + strTemp4);
-                                skip   = true;
-                                skip_2 = false;
+                                strSecond = "EOS,0";
+                                strThird = "";
+                                outputMarkov.WriteLine(strFirst + "\t" + strSecond + "\t" + strThird);
+                                isStart  = true;
+                                isSecond = false;
                             }
                             else
                             {
-                                strTemp2 = strTemp1 + "," + iCounter.ToString();
-                                skip_2 = false;
+                                strSecond = strWord + "," + iCounter.ToString();
+                                isSecond = false;
                             }
                         }
                         else
                         {
                             if (str.Contains("、") || str.Contains("。") || str.Contains("EOS"))
                             {
-                                strTemp4 = "EOS,0";
-                                skip = true;
+                                strThird = "EOS,0";
+                                isStart = true;
                             }
-                            else strTemp4 = strTemp1 + "," + iCounter.ToString();
+                            else strThird = strWord + "," + iCounter.ToString();
 
 
-                            outputMarkov.WriteLine(strTemp3 + "\t" + strTemp2 + "\t" + strTemp4);
+                            outputMarkov.WriteLine(strFirst + "\t" + strSecond + "\t" + strThird);
 
-                            strTemp3 = strTemp2;
-                            strTemp2 = strTemp4;
-                            strTemp4 = "";
+                            strFirst = strSecond;
+                            strSecond = strThird;
+                            strThird = "";
                         }
                     }
                 }

@@ -392,14 +392,6 @@ namespace LyricsMaker
                     }
                     else
                     {
-                        if (!str.Contains("\t"))
-                        {
-                            myShowErrorDialog("ファイル形式が違います");
-                            outputStart.Close();
-                            outputMarkov.Close();
-                            Directory.Delete(strWriteFolder, true);
-                            return;
-                        }
                         strWord = str.Split('\t')[0];
                         iCounter = 0;
                         foreach (char chr1 in str.Split('\t')[1])

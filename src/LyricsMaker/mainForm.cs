@@ -362,8 +362,8 @@ namespace LyricsMaker
                 string strDicFolder = strStyleFolderRoot;
                 string strBaseFileName = Path.GetFileNameWithoutExtension(strFilePath);
                 string strWriteFolder = strDicFolder + Path.DirectorySeparatorChar + strBaseFileName + Path.DirectorySeparatorChar;
-                string strFirstOutFile = strWriteFolder + strBaseFileName + "_st.dic";
-                string strSecondOutFile = strWriteFolder + strBaseFileName + "_mk.dic";
+                string strStartOutFile = strWriteFolder + strBaseFileName + "_st.dic";
+                string strMarkovOutFile = strWriteFolder + strBaseFileName + "_mk.dic";
                 string[] strLine = File.ReadAllLines(strFilePath, enc);
                 //同じ名前の既存スタイルを消さないよう、書き出す前にファイル形式を確かめる
                 if (strLine.Any(s => !s.Contains("EOS") && !s.Contains("\t")))
@@ -372,15 +372,15 @@ namespace LyricsMaker
                     return;
                 }
                 if(!Directory.Exists(strWriteFolder))Directory.CreateDirectory(strWriteFolder);
-                FileStream fileStream1 = new FileStream(strFirstOutFile, FileMode.Create);
-                FileStream fileStream2 = new FileStream(strSecondOutFile, FileMode.Create);
+                FileStream fileStreamStart = new FileStream(strStartOutFile, FileMode.Create);
+                FileStream fileStreamMarkov = new FileStream(strMarkovOutFile, FileMode.Create);
                 if(!Directory.Exists(strWriteFolder))Directory.CreateDirectory(strWriteFolder);
                 StreamWriter outputStart;
                 StreamWriter outputMarkov;
                 try
                 {
-                    outputStart = new StreamWriter(fileStream1, enc);
-                    outputMarkov = new StreamWriter(fileStream2, enc);
+                    outputStart = new StreamWriter(fileStreamStart, enc);
+                    outputMarkov = new StreamWriter(fileStreamMarkov, enc);
                 }catch (Exception fileerr){myShowErrorDialog("エラーぽ。"+Environment.NewLine+Environment.NewLine+"[詳細]"+Environment.NewLine+fileerr.Message);return;}
 
                 foreach (string str in strLine)

@@ -359,9 +359,8 @@ namespace LyricsMaker
                 string strThird = "";
                 int    iCounter = 0;
 
-                string strDicFolder = strStyleFolderRoot;
                 string strBaseFileName = Path.GetFileNameWithoutExtension(strFilePath);
-                string strWriteFolder = strDicFolder + Path.DirectorySeparatorChar + strBaseFileName + Path.DirectorySeparatorChar;
+                string strWriteFolder = strStyleFolderRoot + Path.DirectorySeparatorChar + strBaseFileName + Path.DirectorySeparatorChar;
                 string strStartOutFile = strWriteFolder + strBaseFileName + "_st.dic";
                 string strMarkovOutFile = strWriteFolder + strBaseFileName + "_mk.dic";
                 string[] strLine = File.ReadAllLines(strFilePath, enc);

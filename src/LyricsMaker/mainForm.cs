@@ -310,14 +310,14 @@ namespace LyricsMaker
                 for (int iCharacters = 0; iCharacters < iNumberOfCharacters; iCharacters++)
                 {
                     //エンジンで再生される確率が違うので，その分file内部の乱数がかなり大きくなっている
-                    int iTemp = rnd.Next(iVoiceFreqSum);
+                    int iRandomValue = rnd.Next(iVoiceFreqSum);
                     
                     for (int i = 0; i < astrVoiceFreq.Length; i++)
                     {
                         //乱数の値が小さいほど(不等号の向きに注意) 早くゼロ（以下)になるので.
                         //確率的に表示したい文字が多い方から引かれるようにfile内部では並んでいる.
-                        iTemp -= int.Parse(astrVoiceFreq[i]);
-                        if (iTemp <= 0)
+                        iRandomValue -= int.Parse(astrVoiceFreq[i]);
+                        if (iRandomValue <= 0)
                         {
                             kasiText.Text += astrVoiceChar[i];
                             break;

@@ -678,11 +678,11 @@ namespace LyricsMaker
         {
             //xml系のシリアルのオブジェクト生成
             XmlSerializer settingXml = new XmlSerializer(typeof(SettingXml));
-            String str = Application.StartupPath + strSettingXmlFile;
+            String strSettingFilePath = Application.StartupPath + strSettingXmlFile;
             //設定ファイルがあったらファイルから読み込む
-            if (File.Exists(str))
+            if (File.Exists(strSettingFilePath))
             {
-                FileStream setting = new FileStream(str, FileMode.Open);
+                FileStream setting = new FileStream(strSettingFilePath, FileMode.Open);
                 SettingXml settingX = (SettingXml)settingXml.Deserialize(setting);
                 setting.Close();
                 iPhraseDefault = settingX.Phrase;
@@ -698,7 +698,7 @@ namespace LyricsMaker
         /// </summary>
         public static void pubSaveSettings()
         {
-            String str = Application.StartupPath + strSettingXmlFile;
+            String strSettingFilePath = Application.StartupPath + strSettingXmlFile;
             SettingXml settingX = new SettingXml();
             settingX.Phrase = iPhraseDefault;
             settingX.Voice = iVoiceDefault;
@@ -709,7 +709,7 @@ namespace LyricsMaker
                 settingX.StyleFolder = settingX.StyleFolder.Remove(settingX.StyleFolder.Length-1);
             //xml系のシリアルのオブジェクト生成
             XmlSerializer settingXml = new XmlSerializer(typeof(SettingXml));
-            FileStream setting = new FileStream(str, FileMode.Create);
+            FileStream setting = new FileStream(strSettingFilePath, FileMode.Create);
 
             //文字列をXMLにシリアル化
             settingXml.Serialize(setting, settingX);

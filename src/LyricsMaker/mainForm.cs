@@ -393,11 +393,11 @@ namespace LyricsMaker
                     {
                         strWord = str.Split('\t')[0];
                         iCounter = 0;
-                        foreach (char chr1 in str.Split('\t')[1])
+                        foreach (char chrReading in str.Split('\t')[1])
                         {
-                            foreach (char chr2 in LyricsMaker.Properties.Resources.nomalCharacters)
+                            foreach (char chrKana in LyricsMaker.Properties.Resources.nomalCharacters)
                             {
-                                if (chr1 == chr2)
+                                if (chrReading == chrKana)
                                 {
                                     iCounter++;
                                     break;
